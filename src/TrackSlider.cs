@@ -6,13 +6,12 @@ namespace FeedBack
 {
     public partial class TrackSlider : UserControl
     {
-        private Button track;
+        private Button track = new Button();
         private bool mouseDown = false;
 
         public TrackSlider()
         {
             InitializeComponent();
-            track = new Button();
             track.Text = "^";
             track.TextAlign = ContentAlignment.TopCenter;
             track.Height = sliderBar.Size.Height;
