@@ -62,26 +62,22 @@ public class TrackSliderTests
     [Fact]
     public void DragFollowsTheCursorOnlyWhileHeld()
     {
-        var args = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
-        MoveTo(bar.Width / 2);
-        Raise(track, "OnMouseMove", args);
-        Assert.Equal(0, slider.Value);
+        Assert.Equal(0, DragTo(bar.Width / 2));
+        Raise(track, "OnMouseDown", Press);
+        Assert.Equal(50, DragTo(bar.Width / 2));
+        Assert.Equal(100, DragTo(bar.Width + 40));
+        Assert.Equal(0, DragTo(-40));
+        Raise(track, "OnMouseUp", Press);
+        Assert.Equal(0, DragTo(bar.Width / 2));
+    }
 
-        Raise(track, "OnMouseDown", args);
-        MoveTo(bar.Width / 2);
-        Raise(track, "OnMouseMove", args);
-        Assert.Equal(50, slider.Value);
-        MoveTo(bar.Width + 40);
-        Raise(track, "OnMouseMove", args);
-        Assert.Equal(100, slider.Value);
-        MoveTo(-40);
-        Raise(track, "OnMouseMove", args);
-        Assert.Equal(0, slider.Value);
+    static readonly MouseEventArgs Press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
 
-        Raise(track, "OnMouseUp", args);
-        MoveTo(bar.Width / 2);
-        Raise(track, "OnMouseMove", args);
-        Assert.Equal(0, slider.Value);
+    int DragTo(int barX)
+    {
+        MoveTo(barX);
+        Raise(track, "OnMouseMove", Press);
+        return slider.Value;
     }
 
     [Fact]
