@@ -130,7 +130,8 @@ namespace FeedBack
                 {
                     lineFrom = new PointF(lineX, e.ClipRectangle.Height * 0.5f);
                 }
-                e.Graphics.DrawLine(new Pen(Color.Black, 2), lineFrom, new PointF(lineX, e.ClipRectangle.Height));
+                Pen pen = new Pen(Color.Black, 2);
+                e.Graphics.DrawLine(pen, lineFrom, new PointF(lineX, e.ClipRectangle.Height));
                 StringFormat sf = new StringFormat();
                 sf.Alignment = StringAlignment.Near;
                 StringFormat sf2 = new StringFormat();
@@ -143,6 +144,10 @@ namespace FeedBack
                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
                 e.Graphics.DrawString("Very Low", myFont, System.Drawing.SystemBrushes.WindowText, rf, sf);
                 e.Graphics.DrawString("Very High", myFont, System.Drawing.SystemBrushes.WindowText, rf2, sf2);
+                pen.Dispose();
+                myFont.Dispose();
+                sf.Dispose();
+                sf2.Dispose();
             }
         }
 
