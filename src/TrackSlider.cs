@@ -124,23 +124,23 @@ namespace FeedBack
                 }
                 else if (i == 5 || i == 15)
                 {
-                    lineFrom = new PointF(lineX, e.ClipRectangle.Height * 0.25f);
+                    lineFrom = new PointF(lineX, markPanel.Height * 0.25f);
                 }
                 else
                 {
-                    lineFrom = new PointF(lineX, e.ClipRectangle.Height * 0.5f);
+                    lineFrom = new PointF(lineX, markPanel.Height * 0.5f);
                 }
                 Pen pen = new Pen(Color.Black, 2);
-                e.Graphics.DrawLine(pen, lineFrom, new PointF(lineX, e.ClipRectangle.Height));
+                e.Graphics.DrawLine(pen, lineFrom, new PointF(lineX, markPanel.Height));
                 StringFormat sf = new StringFormat();
                 sf.Alignment = StringAlignment.Near;
                 StringFormat sf2 = new StringFormat();
                 sf2.Alignment = StringAlignment.Far;
                 // Keeps the font size at least 2, since very short panels would give a size too
                 // small to draw.
-                Font myFont = new Font(SystemFonts.DefaultFont.FontFamily, (Math.Abs(e.ClipRectangle.Height * 0.25f) > 2) ? Math.Abs(e.ClipRectangle.Height * 0.25f) : 2);
-                RectangleF rf2 = new RectangleF(dimX(10), 0, dimX(10, false), e.ClipRectangle.Height * 0.5f);
-                RectangleF rf = new RectangleF(dimX(0), 0, dimX(10, false), e.ClipRectangle.Height * 0.5f);
+                Font myFont = new Font(SystemFonts.DefaultFont.FontFamily, (Math.Abs(markPanel.Height * 0.25f) > 2) ? Math.Abs(markPanel.Height * 0.25f) : 2);
+                RectangleF rf2 = new RectangleF(dimX(10), 0, dimX(10, false), markPanel.Height * 0.5f);
+                RectangleF rf = new RectangleF(dimX(0), 0, dimX(10, false), markPanel.Height * 0.5f);
                 e.Graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.SingleBitPerPixelGridFit;
                 e.Graphics.DrawString("Very Low", myFont, System.Drawing.SystemBrushes.WindowText, rf, sf);
                 e.Graphics.DrawString("Very High", myFont, System.Drawing.SystemBrushes.WindowText, rf2, sf2);
