@@ -84,6 +84,7 @@ namespace FeedBack
 
         private void refreshTrack()
         {
+            if (sliderBar.Width == track.Width) return;
             // MousePosition is in screen coordinates. Subtracting half the handle width centres
             // the handle under the cursor rather than aligning its left edge.
             int pX = sliderBar.PointToClient(Control.MousePosition).X - track.Width / 2;
