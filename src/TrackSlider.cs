@@ -88,10 +88,9 @@ namespace FeedBack
             // MousePosition is in screen coordinates. Subtracting half the handle width centres
             // the handle under the cursor rather than aligning its left edge.
             int pX = sliderBar.PointToClient(Control.MousePosition).X - track.Width / 2;
-            // This local shadows the field. Integer division truncates, and a cursor left of the
-            // bar gives a negative result that the overload below clamps to 0.
-            int value = pX * 100 / (sliderBar.Width - track.Width); 
-            refreshTrack(value);
+            // Integer division truncates, and a cursor left of the bar gives a negative result that
+            // the overload below clamps to 0.
+            refreshTrack(pX * 100 / (sliderBar.Width - track.Width));
         }
 
         private void sliderBar_Click(object sender, EventArgs e)
